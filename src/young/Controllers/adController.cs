@@ -1,0 +1,136 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Web;
+using System.Web.Mvc;
+using young.Models;
+
+namespace young.Controllers
+{
+    public class adController : Controller
+    {
+        //
+        // GET: /ad/
+        adminEntities1 d = new adminEntities1();
+        userRepo us = new userRepo();
+        public void SetRepository(userRepo r)
+        {
+            us = r;
+        }
+        public ActionResult Index()
+        {
+           
+            return View();
+        }
+
+        public ActionResult Admin()
+        {
+            return View();
+        }
+
+        public object GetAll()
+        {
+            string[] filenames = Directory.GetFiles(Server.MapPath("~\\Files"));
+            return View(filenames);
+        }
+        public string detetecom(int id)
+        {
+            var std = d.adms.First(x => x.Id.Equals(id));
+            var aa = d.coms.Where(n => n.title.Equals(std.title));
+            foreach (var m in aa)
+                d.coms.Remove(m);
+            d.SaveChanges();
+
+
+            d.adms.Remove(std);
+            d.SaveChanges();
+            return "Delete successfully";
+        }
+        public ActionResult describe(int id)
+        {
+            adm a = us.getbyid(id);
+            ViewBag.des = a;
+            ViewBag.moh = d.coms;
+            return View();
+        }
+
+        public string add()
+        {
+            adm ad = new adm();
+            ad.type= Request["type"];               
+            ad.description = Request["ta"];
+            ad.title = Request["title"];
+            DateTime da = DateTime.Today;
+            ad.date = da;
+            try
+            {
+                var b = d.adms.First(x => x.title.Equals(ad.title));
+            }
+            catch (Exception)
+            {
+                d.adms.Add(ad);
+                d.SaveChanges();
+                return "Successfully ADD your Post";
+            }
+            return "Title is already exist so change your title";
+        }
+      
+
+        public ActionResult Save()
+        {
+            for (int i = 0; i < Request.Files.Count; i++)
+            {
+                HttpPostedFileBase hpf = Request.Files[i] as HttpPostedFileBase;
+                hpf.SaveAs(Server.MapPath("~\\Files\\" + i + ".jpg"));
+            }
+            return View("Index");
+            
+        }
+
+        public ActionResult profile()
+        {
+           var a= d.users.First(x => (x.email.Equals("admin@gmail.com") && x.pwd.Equals("1")));
+            ViewBag.p = a;
+            return View(a);
+         
+        }
+        public ActionResult block()
+        {
+            ViewBag.block = d.users.Select(n => n);
+            return View();
+        }
+
+        public string del(int id)
+        {
+            var d1 = d.users.First(x => x.Id.Equals(id));
+            d.users.Remove(d1);
+            d.SaveChanges();
+            return "successfuly";
+        }
+
+        public ActionResult   edit(int id)
+        {
+            adm a = d.adms.First(x => x.Id.Equals(id));
+            ViewBag.ed = a;
+            return View();
+
+
+        }
+        public string upd(int id)
+        {
+            var a = d.adms.First(x => x.Id.Equals(id));
+            a.title = Request["title"];
+             a.description= Request["ta"];
+            d.SaveChanges();
+            return "updat successfuly";
+
+        }
+
+        public ActionResult show()
+        {
+            ViewBag.sh = d.adms;
+            return View();
+        }
+    }
+}
