@@ -31,7 +31,7 @@ namespace young.Controllers
 
         public object GetAll()
         {
-            string[] filenames = Directory.GetFiles(Server.MapPath("~\\Files"));
+            string[] filenames = Directory.GetFiles(Server.MapPath("~/Files"));
             return View(filenames);
         }
         public string detetecom(int id)
@@ -82,7 +82,7 @@ namespace young.Controllers
             for (int i = 0; i < Request.Files.Count; i++)
             {
                 HttpPostedFileBase hpf = Request.Files[i] as HttpPostedFileBase;
-                hpf.SaveAs(Server.MapPath("~\\Files\\" + i + ".jpg"));
+                hpf.SaveAs(Server.MapPath("~/Files/" + i + ".jpg"));
             }
             return View("Index");
             

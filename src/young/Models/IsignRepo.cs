@@ -1,0 +1,7 @@
+namespace young.Models
+{
+    public interface IsignRepo
+    {
+        adm getbyid(int id);
+    }
+}
