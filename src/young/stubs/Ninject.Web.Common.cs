@@ -1,4 +1,4 @@
-// Stand-in for Ninject.Web.Common, which no registry here serves: the bootstrapper and the modules it names.
+// Stand-in for Ninject.Web.Common: the bootstrapper and the modules.
 using System;
 using System.Web;
 

@@ -1,4 +1,4 @@
-// Stand-in for Ninject, which no registry here serves: a kernel that keeps the bindings it is given.
+// Stand-in for Ninject: a kernel that keeps the bindings it is given.
 using System;
 using System.Collections.Generic;
 

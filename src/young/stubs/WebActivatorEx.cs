@@ -1,5 +1,4 @@
-// Stand-in for WebActivatorEx, which no registry here serves: calls the methods that the site's
-// assembly names in these attributes, at application start and at shutdown.
+// Stand-in for WebActivatorEx: calls the methods that its attributes name.
 using System;
 
 [assembly: System.Web.PreApplicationStartMethod(typeof(WebActivatorEx.PreApplicationStartMethodAttribute), "Run")]
@@ -9,20 +8,18 @@ namespace WebActivatorEx
     [AttributeUsage(AttributeTargets.Assembly, AllowMultiple = true)]
     public class PreApplicationStartMethodAttribute : Attribute
     {
-        Type type;
-        string method;
+        Action call;
 
         public PreApplicationStartMethodAttribute(Type type, string method)
         {
-            this.type = type;
-            this.method = method;
+            call = () => type.GetMethod(method).Invoke(null, null);
         }
 
         static void Call(Type kind)
         {
             foreach (PreApplicationStartMethodAttribute a in kind.Assembly.GetCustomAttributes(kind, false))
                 if (a.GetType() == kind)
-                    a.type.GetMethod(a.method).Invoke(null, null);
+                    a.call();
         }
 
         public static void Run()
