@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.IO;
 using System.Linq;
 using System.Web;
@@ -90,7 +91,7 @@ namespace young.Controllers
 
         public ActionResult profile()
         {
-           var a= d.users.First(x => (x.email.Equals("admin@gmail.com") && x.pwd.Equals("1")));
+           var a= d.users.First(x => (x.email.Equals(ConfigurationManager.AppSettings["adminEmail"]) && x.pwd.Equals(ConfigurationManager.AppSettings["adminPwd"])));
             ViewBag.p = a;
             return View(a);
          
