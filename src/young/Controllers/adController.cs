@@ -62,11 +62,10 @@ namespace young.Controllers
             ad.type= Request["type"];               
             ad.description = Request["ta"];
             ad.title = Request["title"];
-            DateTime da = DateTime.Today;
-            ad.date = da;
+            ad.date = DateTime.Today;
             try
             {
-                var b = d.adms.First(x => x.title.Equals(ad.title));
+                d.adms.First(x => x.title.Equals(ad.title));
             }
             catch (Exception)
             {
@@ -82,7 +81,7 @@ namespace young.Controllers
         {
             for (int i = 0; i < Request.Files.Count; i++)
             {
-                HttpPostedFileBase hpf = Request.Files[i] as HttpPostedFileBase;
+                HttpPostedFileBase hpf = Request.Files[i];
                 hpf.SaveAs(Server.MapPath("~/Files/" + i + ".jpg"));
             }
             return View("Index");
