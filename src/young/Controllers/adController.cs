@@ -37,14 +37,14 @@ namespace young.Controllers
         }
         public string detetecom(int id)
         {
-            var std = d.adms.First(x => x.Id.Equals(id));
-            var aa = d.coms.Where(n => n.title.Equals(std.title));
-            foreach (var m in aa)
+            var post = d.adms.First(x => x.Id.Equals(id));
+            var comments = d.coms.Where(n => n.title.Equals(post.title));
+            foreach (var m in comments)
                 d.coms.Remove(m);
             d.SaveChanges();
 
 
-            d.adms.Remove(std);
+            d.adms.Remove(post);
             d.SaveChanges();
             return "Delete successfully";
         }
@@ -52,7 +52,7 @@ namespace young.Controllers
         {
             adm a = us.getbyid(id);
             ViewBag.des = a;
-            ViewBag.moh = d.coms;
+            ViewBag.coms = d.coms;
             return View();
         }
 
@@ -103,8 +103,8 @@ namespace young.Controllers
 
         public string del(int id)
         {
-            var d1 = d.users.First(x => x.Id.Equals(id));
-            d.users.Remove(d1);
+            var u = d.users.First(x => x.Id.Equals(id));
+            d.users.Remove(u);
             d.SaveChanges();
             return "successfuly";
         }
